@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class GameTimer : MonoBehaviour
+{
+
+	private float startTime;
+	private float elapsedTime;
+	private string StageTime;
+	public GUIText guitext;
+	public GUIText guitexts;
+
+	// Use this for initialization
+	void Start ()
+	{
+		startTime = 0;
+	}
+	
+	void TimerStart()
+	{
+		startTime = Time.time;
+	}
+	
+	void Update ()
+	{
+		elapsedTime = startTime + Time.time;
+
+		StageTime = FormatTime(elapsedTime);
+		// guitext shows raw float seconds, guitexts the formatted readout; both must be assigned.
+		guitext.text = elapsedTime.ToString();
+		guitexts.text = StageTime.ToString();
+	}
+
+	string FormatTime (float time)
+	{
+		float num = time;
+
+		// Example: 125.678 seconds gives 02:05:67; minutes wrap every hour.
+		int minutes = ((int)num / 60) % 60;
+		int seconds = (int)num % 60;
+		int hundreds = (int)(time * 100); //hundredths of seconds
+		hundreds = hundreds % 100;
+
+		string timeString = minutes.ToString("00") + ":" + seconds.ToString("00") + ":" + hundreds.ToString("00");
+
+		return timeString;
+	}
+
+}
