@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MainController : MonoBehaviour {
+
+	public static string[] LevelData = { "Level1", "Level2", "Level3", "Level4", "Level5", "Level6", "Level7", "Level8", "Level9", "Level10" };
+}
