@@ -15,9 +15,9 @@ public static class Example {
 		while((line = Console.ReadLine()) != null) {
 			string[] w = line.Split(' ');
 			float seconds = 0;
-			GameObject g = GameObject.Find(w[1]);
 			if(w[0] == "wait") seconds = float.Parse(w[1]);
 			else if(w[0] != "Load") {
+				GameObject g = GameObject.Find(w[1]);
 				if(g) g.SendMessage(w[0]);
 				else Debug.LogError("No object " + w[1]);
 			}
