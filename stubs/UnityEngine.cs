@@ -9,14 +9,13 @@ namespace UnityEngine {
 		public string name;
 		internal bool dead;
 
-		public static implicit operator bool(Object o) { return o != null && !o.dead; }
+		public static implicit operator bool(Object o) { return o != null && !((o as Component)?.gameObject ?? o).dead; }
 
 		public static void Destroy(Object o) {
 			GameObject g = (GameObject)o;
 			g.SendMessage("OnDisable");
 			g.SendMessage("OnDestroy");
 			g.dead = true;
-			foreach(Component c in g.comps) c.dead = true;
 			GameObject.scene.Remove(g);
 		}
 
