@@ -22,7 +22,7 @@ public class GameTimer : MonoBehaviour
 	
 	void Update ()
 	{
-		elapsedTime = startTime + Time.time;
+		elapsedTime = Time.time - startTime;
 
 		StageTime = FormatTime(elapsedTime);
 		// guitext shows raw float seconds, guitexts the formatted readout; both must be assigned.

@@ -35,7 +35,6 @@ public class LoadingScreen : MonoBehaviour {
 		
 		instance.guiTexture.enabled = true;
 		Application.LoadLevel(index);
-		instance.guiTexture.enabled = false;
 	}
 
 	public static void Load(string name) {
@@ -45,7 +44,10 @@ public class LoadingScreen : MonoBehaviour {
 		
 		instance.guiTexture.enabled = true;
 		Application.LoadLevel(name);
-		instance.guiTexture.enabled = false;
+	}
+	
+	void OnLevelWasLoaded(int level) {
+		guiTexture.enabled = false;
 	}
 	
 	static bool NoInstance() {

@@ -1,4 +1,4 @@
-// Stand-in for the Unity 4 engine, not Unity: one scene list; a frame sends messages and draws the screen as text.
+// Stand-in for the Unity 4 engine, not Unity: a frame sends messages and draws the screen as text.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,10 +41,10 @@ namespace UnityEngine {
 
 		public T GetComponent<T>() { return comps.OfType<T>().FirstOrDefault(); }
 
-		public void SendMessage(string message) {
+		public void SendMessage(string message, params object[] args) {
 			foreach(Component c in comps.ToArray()) {
 				MethodInfo m = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if(m != null) m.Invoke(c, null);
+				m?.Invoke(c, args);
 			}
 		}
 
@@ -120,15 +120,13 @@ namespace UnityEngine {
 		public static string loadedLevelName;
 		public static string[] levels;
 		public static Action onLoad;
+		static string next;
 
 		public static void LoadLevel(int index) { LoadLevel(levels[index]); }
 
 		public static void LoadLevel(string name) {
 			Console.WriteLine("loading " + name);
-			Draw();
-			foreach(GameObject g in GameObject.scene.ToArray()) if(!g.kept) Object.Destroy(g);
-			loadedLevelName = name;
-			onLoad();
+			next = name;
 		}
 
 		public static void Frame(float seconds) {
@@ -141,6 +139,12 @@ namespace UnityEngine {
 			foreach(string m in new[] { "Update", "OnGUI" })
 				foreach(GameObject g in GameObject.scene.ToArray()) if(g) g.SendMessage(m);
 			Draw();
+			if(next == null) return;
+			foreach(GameObject g in GameObject.scene.ToArray()) if(!g.kept) Object.Destroy(g); else g.SendMessage("OnLevelWasLoaded", Array.IndexOf(levels, next));
+			loadedLevelName = next;
+			next = null;
+			onLoad();
+			Frame(0);
 		}
 
 		static void Draw() {

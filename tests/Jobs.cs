@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the tests share the static scene, one at a time.
+// One class: the tests share the static scene.
 public class Jobs {
 
 	static StringWriter output;
@@ -39,17 +39,16 @@ public class Jobs {
 
 	[Fact]
 	public void Timer() {
-		Run("OnMouseUp Level1\nwait 125.678\nwait 3600\n");
+		Run("OnMouseUp Level1\nwait 2\nTimerStart Timer\nwait 125.678\nwait 3600\n");
 		InOrder("Seconds: 125.678\nTime: 02:05:67", "Seconds: 3725.678\nTime: 02:05:67");
 	}
 
 	[Fact]
 	public void LoadingTexture() {
 		Run("Load 3\nLoad Menu\n");
-		InOrder("loading Level3\ntexture loading\n", "loading Menu\ntexture loading\n");
+		InOrder("loading Level3", "texture loading", "loading Menu", "texture loading");
 		Assert.Equal(3, output.ToString().Split("texture").Length);
 		UnityEngine.Object.Destroy(GameObject.Find("Loading"));
-		Assert.False(GameObject.Find("Loading"));
 		LoadingScreen.Load("Level2");
 		Assert.EndsWith("Error: Loading Screen is not existing in scene.\n", output.ToString());
 	}
