@@ -1,4 +1,4 @@
-// The engine's part: builds each level's scene from the real scripts; a frame after each input line.
+// The engine's part: builds the scenes from the real scripts; a frame after each input line.
 using System;
 using System.Linq;
 using MadLevelManager;
@@ -31,7 +31,7 @@ public static class Example {
 		if(Application.loadedLevelName == "Menu") {
 			new GameObject("Loading").AddComponent<LoadingScreen>().texture = new Texture2D { name = "loading" };
 			new GameObject("Menu").AddComponent<MenuPage>().background = new[] { new Texture2D { name = "menu" } };
-			for(int i = 1; i < 11; i++) new GameObject("Level" + i).AddComponent<EasyButton>();
+			foreach(string name in MainController.LevelData) new GameObject(name).AddComponent<EasyButton>();
 			return;
 		}
 		GameTimer timer = new GameObject("Timer").AddComponent<GameTimer>();
