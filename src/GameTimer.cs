@@ -27,16 +27,14 @@ public class GameTimer : MonoBehaviour
 		StageTime = FormatTime(elapsedTime);
 		// guitext shows raw float seconds, guitexts the formatted readout; both must be assigned.
 		guitext.text = elapsedTime.ToString();
-		guitexts.text = StageTime.ToString();
+		guitexts.text = StageTime;
 	}
 
 	string FormatTime (float time)
 	{
-		float num = time;
-
 		// Example: 125.678 seconds gives 02:05:67; minutes wrap every hour.
-		int minutes = ((int)num / 60) % 60;
-		int seconds = (int)num % 60;
+		int minutes = ((int)time / 60) % 60;
+		int seconds = (int)time % 60;
 		int hundreds = (int)(time * 100); //hundredths of seconds
 		hundreds = hundreds % 100;
 
