@@ -34,7 +34,7 @@ public class MenuPage : MonoBehaviour {
 	{
 		// Button names map to data slots one lower: "Level1" opens LevelData[0], "Level10" opens
 		// LevelData[9].
-		for(int index=0;index<10;index++)
+		for(int index=0;index<MainController.LevelData.Length;index++)
 		{
 			if(buttonName==("Level"+(index+1)))
 				Application.LoadLevel(MainController.LevelData[index]);
